@@ -1,0 +1,67 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+using iTextSharp.text.pdf;
+using iTextSharp.text.pdf.parser;
+
+namespace FlagImaging
+{
+class StreamImageListener : iTextSharp.text.pdf.parser.IRenderListener
+	{
+        public bool ConfirmOverwrite = false;
+        public bool SaveToTemp = false;
+        public int PageNumber = 0;
+        public string FilePrefix = "";
+        protected string OutputTemplate = "";
+        private int imageIndex = 1;
+
+        public StreamImageListener(string outputTemplate)
+        {
+            this.OutputTemplate = outputTemplate;
+        }
+        public void BeginTextBlock() { }
+        public void EndTextBlock() { }
+
+        public void RenderImage(ImageRenderInfo renderInfo)
+        {
+            try
+            {
+                string path = OutputTemplate;
+
+                iTextSharp.text.pdf.parser.PdfImageObject image = renderInfo.GetImage();
+                if (image == null) return;
+
+                String data, data0, data1, data2;
+                data = path;
+                data0 = data.Replace("·R·", PageNumber.ToString());
+                data1 = data0.Replace("·r·", imageIndex.ToString());
+                data2 = data1.Replace("·N·", FilePrefix);
+                path = data2.Replace("·e·", image.GetFileType());
+                imageIndex = imageIndex + 1;
+
+                MemoryStream ms = new MemoryStream();
+                ms.Write(image.GetImageAsBytes(), 0, (image.GetImageAsBytes()).Length);
+                ms.Flush();
+                ms.Position = 0;
+
+                System.Drawing.Image img = System.Drawing.Image.FromStream(ms);
+
+                if (SaveToTemp)
+                    img.Save(System.IO.Path.GetTempPath() + "hf2sn.png");
+                else
+                {
+                    String data5 = ImageWriter.SaveImage(img, path, ConfirmOverwrite);
+                }
+
+                ms.Close();
+            }
+            catch (Exception ex)
+            {
+                System.Console.WriteLine(ex.Message);
+            }
+        }
+
+        public void RenderText(TextRenderInfo renderInfo) { }
+	}
+}
