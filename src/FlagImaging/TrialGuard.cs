@@ -1,0 +1,7 @@
+namespace FlagImaging
+{
+    class TrialGuard
+    {
+        public static bool Expired = false;
+    }
+}
