@@ -35,6 +35,8 @@ namespace FlagImaging
             if (HorizontalDpi > 0 && VerticalDpi > 0)
                 BitmapResolution.SetDpi(bitmap, HorizontalDpi, VerticalDpi);
             bitmap.Save(path, image.RawFormat);
+            if (bitmap != image)
+                bitmap.Dispose();
             return path;
         }
     }

@@ -40,21 +40,24 @@ class StreamImageListener : iTextSharp.text.pdf.parser.IRenderListener
                 path = data2.Replace("·e·", image.GetFileType());
                 imageIndex = imageIndex + 1;
 
-                MemoryStream ms = new MemoryStream();
-                ms.Write(image.GetImageAsBytes(), 0, (image.GetImageAsBytes()).Length);
-                ms.Flush();
-                ms.Position = 0;
-
-                System.Drawing.Image img = System.Drawing.Image.FromStream(ms);
-
-                if (SaveToTemp)
-                    img.Save(System.IO.Path.GetTempPath() + "hf2sn.png");
-                else
+                using (MemoryStream ms = new MemoryStream())
                 {
-                    String data5 = ImageWriter.SaveImage(img, path, ConfirmOverwrite);
-                }
+                    ms.Write(image.GetImageAsBytes(), 0, (image.GetImageAsBytes()).Length);
+                    ms.Flush();
+                    ms.Position = 0;
 
-                ms.Close();
+                    using (System.Drawing.Image img = System.Drawing.Image.FromStream(ms))
+                    {
+                        if (SaveToTemp)
+                            img.Save(System.IO.Path.GetTempPath() + "hf2sn.png");
+                        else
+                        {
+                            String data5 = ImageWriter.SaveImage(img, path, ConfirmOverwrite);
+                        }
+                    }
+
+                    ms.Close();
+                }
             }
             catch (Exception ex)
             {

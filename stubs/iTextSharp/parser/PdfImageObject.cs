@@ -14,7 +14,6 @@ namespace iTextSharp.text.pdf.parser
             public static readonly ImageBytesType PNG = new ImageBytesType("png");
             public static readonly ImageBytesType JPG = new ImageBytesType("jpg");
             public static readonly ImageBytesType JP2 = new ImageBytesType("jp2");
-            public static readonly ImageBytesType CCITT = new ImageBytesType("tif");
 
             public readonly string FileExtension;
 
