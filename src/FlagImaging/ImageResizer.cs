@@ -28,7 +28,7 @@ namespace FlagImaging
                 }
                 else if (height <= 0)
                 {
-                    int newHeight = (int)((float)width / ratio);
+                    int newHeight = (int)(width / ratio);
                     return DrawScaled(image, (int)width, newHeight);
                 }
             }
@@ -71,7 +71,7 @@ namespace FlagImaging
                 }
                 else if (height <= 0)
                 {
-                    int newHeight = (int)((float)pixelWidth / ratio);
+                    int newHeight = (int)(pixelWidth / ratio);
                     return DrawScaled(image, (int)pixelWidth, newHeight);
                 }
             }
@@ -94,7 +94,7 @@ namespace FlagImaging
                 }
                 else if (height <= 0)
                 {
-                    int newHeight = (int)((float)pixelWidth / ratio);
+                    int newHeight = (int)(pixelWidth / ratio);
                     return DrawScaled(image, (int)pixelWidth, newHeight);
                 }
             }
@@ -103,8 +103,8 @@ namespace FlagImaging
                 // Calculate proportion
                 float ratio = (float)image.Width / (float)image.Height;
                 // There are 72 points per inch: 144 points at 96 DPI gives 192 pixels.
-                float pixelHeight = height * (float)image.VerticalResolution / 72f;
-                float pixelWidth = width * (float)image.HorizontalResolution / 72f;
+                float pixelHeight = height * image.VerticalResolution / 72f;
+                float pixelWidth = width * image.HorizontalResolution / 72f;
 
                 if (width > 0 && height > 0)
                 {
@@ -117,7 +117,7 @@ namespace FlagImaging
                 }
                 else if (height <= 0)
                 {
-                    int newHeight = (int)((float)pixelWidth / ratio);
+                    int newHeight = (int)(pixelWidth / ratio);
                     return DrawScaled(image, (int)pixelWidth, newHeight);
                 }
             }
@@ -137,8 +137,8 @@ namespace FlagImaging
         public static System.Drawing.Bitmap ScaleByPercent(System.Drawing.Bitmap image, float widthPercent, float heightPercent)
         {
             // Fractions are truncated: 50% of 641 pixels gives 320.
-            var width = (int)(widthPercent / 100f * (float)image.Width);
-            var height = (int)(heightPercent / 100f * (float)image.Height);
+            var width = (int)(widthPercent / 100f * image.Width);
+            var height = (int)(heightPercent / 100f * image.Height);
 
             System.Drawing.Bitmap result = new System.Drawing.Bitmap(width, height);
 

@@ -18,7 +18,7 @@ public class PreviewPic : PictureBox
             {
                 Image = null;
                 FlagImaging.ErrorHelper.LogError("Error: PreviewPic: OnPaint:" + Environment.NewLine, ex);
-                Image = (System.Drawing.Image)(FlagImaging.ErrorHelper.ErrorImage);
+                Image = FlagImaging.ErrorHelper.ErrorImage;
                 this.Width = FlagImaging.ErrorHelper.ErrorImage.Width;
                 this.Height = FlagImaging.ErrorHelper.ErrorImage.Height;
             }
