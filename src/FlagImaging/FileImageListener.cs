@@ -42,35 +42,30 @@ class FileImageListener : iTextSharp.text.pdf.parser.IRenderListener
 
                         if (filter == PdfName.DCTDECODE)
                         {
-                            file_extension += iTextSharp.text.pdf.parser.PdfImageObject.ImageBytesType.JPG.FileExtension;
+                            file_extension = iTextSharp.text.pdf.parser.PdfImageObject.ImageBytesType.JPG.FileExtension;
                         }
                         else if (filter == PdfName.JPXDECODE)
                         {
-                            file_extension += iTextSharp.text.pdf.parser.PdfImageObject.ImageBytesType.JP2.FileExtension;
+                            file_extension = iTextSharp.text.pdf.parser.PdfImageObject.ImageBytesType.JP2.FileExtension;
                         }
                         else if (filter == PdfName.FLATEDECODE)
                         {
-                            file_extension += iTextSharp.text.pdf.parser.PdfImageObject.ImageBytesType.PNG.FileExtension;
+                            file_extension = iTextSharp.text.pdf.parser.PdfImageObject.ImageBytesType.PNG.FileExtension;
                         }
                         else if (filter == PdfName.LZWDECODE)
                         {
-                            file_extension += iTextSharp.text.pdf.parser.PdfImageObject.ImageBytesType.PNG.FileExtension;
+                            file_extension = iTextSharp.text.pdf.parser.PdfImageObject.ImageBytesType.PNG.FileExtension;
                         }
 
-                        String data, data0, data1, data2;
-
-                        data = path;
-                        data0 = data.Replace("·R·", PageNumber.ToString());
-                        data1 = data0.Replace("·r·", imageIndex.ToString());
-                        data2 = data1.Replace("·N·", FilePrefix);
-                        path = data2.Replace("·e·", file_extension);
+                        path = path.Replace("·R·", PageNumber.ToString()).Replace("·r·", imageIndex.ToString())
+                            .Replace("·N·", FilePrefix).Replace("·e·", file_extension);
 
                         imageIndex = imageIndex + 1;
                         if (SaveToTemp)
                             newImage.Save(System.IO.Path.GetTempPath() + "hf2sn." + file_extension);
                         else
                         {
-                            String date = ImageWriter.SaveImage(newImage, path, ConfirmOverwrite);
+                            ImageWriter.SaveImage(newImage, path, ConfirmOverwrite);
                         }
                     }
                 }

@@ -32,17 +32,13 @@ class StreamImageListener : iTextSharp.text.pdf.parser.IRenderListener
                 iTextSharp.text.pdf.parser.PdfImageObject image = renderInfo.GetImage();
                 if (image == null) return;
 
-                String data, data0, data1, data2;
-                data = path;
-                data0 = data.Replace("·R·", PageNumber.ToString());
-                data1 = data0.Replace("·r·", imageIndex.ToString());
-                data2 = data1.Replace("·N·", FilePrefix);
-                path = data2.Replace("·e·", image.GetFileType());
+                path = path.Replace("·R·", PageNumber.ToString()).Replace("·r·", imageIndex.ToString())
+                    .Replace("·N·", FilePrefix).Replace("·e·", image.GetFileType());
                 imageIndex = imageIndex + 1;
 
                 using (MemoryStream ms = new MemoryStream())
                 {
-                    ms.Write(image.GetImageAsBytes(), 0, (image.GetImageAsBytes()).Length);
+                    ms.Write(image.GetImageAsBytes(), 0, image.GetImageAsBytes().Length);
                     ms.Flush();
                     ms.Position = 0;
 
@@ -52,7 +48,7 @@ class StreamImageListener : iTextSharp.text.pdf.parser.IRenderListener
                             img.Save(System.IO.Path.GetTempPath() + "hf2sn.png");
                         else
                         {
-                            String data5 = ImageWriter.SaveImage(img, path, ConfirmOverwrite);
+                            ImageWriter.SaveImage(img, path, ConfirmOverwrite);
                         }
                     }
 
