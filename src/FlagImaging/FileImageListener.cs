@@ -48,11 +48,7 @@ class FileImageListener : iTextSharp.text.pdf.parser.IRenderListener
                         {
                             file_extension = iTextSharp.text.pdf.parser.PdfImageObject.ImageBytesType.JP2.FileExtension;
                         }
-                        else if (filter == PdfName.FLATEDECODE)
-                        {
-                            file_extension = iTextSharp.text.pdf.parser.PdfImageObject.ImageBytesType.PNG.FileExtension;
-                        }
-                        else if (filter == PdfName.LZWDECODE)
+                        else if (filter == PdfName.FLATEDECODE || filter == PdfName.LZWDECODE)
                         {
                             file_extension = iTextSharp.text.pdf.parser.PdfImageObject.ImageBytesType.PNG.FileExtension;
                         }
